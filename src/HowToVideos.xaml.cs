@@ -6,10 +6,8 @@ using System.ServiceModel;
 using System.ComponentModel;
 using System.Diagnostics; 
 
-using NGTracer;
 using NGSolutionGlobals;
 using NGCompositeControls;
-using NGUtilities;
 using NGApplicationManager;
 
 

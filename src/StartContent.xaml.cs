@@ -91,11 +91,11 @@ namespace NGStartTabContent
         /// <summary>
         /// The location column takes whatever width is left: with the fixed columns
         /// 60+100+150+70+120 = 500 plus 20 of margin, a grid 900 wide gives it 380. A grid narrower
-        /// than 520 gives a negative result.
+        /// than 520 gives it zero, as a column width can't be negative.
         /// </summary>
         void StartContent_SizeChanged(object sender, SizeChangedEventArgs e)
         {
-            this.FileLocationCol.Width = expGrid.ActualWidth - ((TypeCol.Width + ModelCol.Width + NameCol.Width + VerCol.Width + DateCol.Width)+20);
+            this.FileLocationCol.Width = Math.Max(0, expGrid.ActualWidth - ((TypeCol.Width + ModelCol.Width + NameCol.Width + VerCol.Width + DateCol.Width)+20));
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace NGStartTabContent
         private void StartContent_Loaded(object sender, RoutedEventArgs e)
         {
             RecentFilesClickable = true;
-            this.FileLocationCol.Width = expGrid.ActualWidth - ((TypeCol.Width + ModelCol.Width + NameCol.Width + VerCol.Width + DateCol.Width) + 20);
+            this.FileLocationCol.Width = Math.Max(0, expGrid.ActualWidth - ((TypeCol.Width + ModelCol.Width + NameCol.Width + VerCol.Width + DateCol.Width) + 20));
         }
 
         public event OpenRecentFileDelegate OpenRecentFile

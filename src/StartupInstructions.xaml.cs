@@ -14,9 +14,6 @@ namespace NGStartTabContent
 			this.InitializeComponent();
 		}
 
-        /// <summary>
-        /// No button in StartupInstructions.xaml is wired to this handler.
-        /// </summary>
         private void QuickStartupHelp_Click(object sender, RoutedEventArgs e)
         {
 
