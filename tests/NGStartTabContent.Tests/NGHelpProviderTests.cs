@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows;
 using NGHelp;
 using Xunit;
 
@@ -18,6 +19,18 @@ namespace NGStartTabContent.Tests
             Assert.Equal(13, pages.Length);
             foreach (string page in pages)
                 Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", page + ".html")), page);
+        }
+
+        [Fact]
+        public void AControlCarriesItsHelpPageIDAndGroup()
+        {
+            DependencyObject button = new DependencyObject();
+
+            NGHelpProvider.SetHelpPageID(button, "HLP10080");
+            NGHelpProvider.SetHelpGroup(button, HelpGroup.FirmwareLink);
+
+            Assert.Equal("HLP10080", button.GetValue(NGHelpProvider.HelpPageIDProperty));
+            Assert.Equal(HelpGroup.FirmwareLink, button.GetValue(NGHelpProvider.HelpGroupProperty));
         }
     }
 }
