@@ -42,37 +42,36 @@ namespace NGStartTabContent
                 foreach (FileItem editem in recentfiles.Values)
                 {
                     //.stgcfg files are split into .sgug and .stg file name validations
-                    string ext = System.IO.Path.GetExtension(editem.Filename).ToUpper();
+                    string ext = System.IO.Path.GetExtension(editem.Filename)?.ToUpper();
                     // Combined .stgcfg files are hidden because they show up through their split
                     // parts; the comparison ignores case via ToUpper.
                     if (ext != ".STGCFG")
                         Add(editem);
                 }
-
-
-                //To allow room for adding new files
-                //add empty rows if
-                //there are fewer than 10 recent files
-                if (Count < 10)
-                {
-                    int numOfEmptyRows = 10 - Count;
-                    for (int i = 0; i < numOfEmptyRows; i++)
-                    {
-                        // A blank row has empty strings and DateTime.MinValue, which callers can
-                        // use to tell it apart from a real file.
-                        FileItem item = new FileItem(GlobalEnumerations.FileTypes.AnyReadableFile,
-                            "",
-                            "",
-                            "",
-                            "", DateTime.MinValue);
-
-                        this.Add(item);
-                    }
-                }
-
             }
             catch (Exception)
             {
+                Console.WriteLine("Failed to load Recent files");
+            }
+
+            //To allow room for adding new files
+            //add empty rows if
+            //there are fewer than 10 recent files
+            if (Count < 10)
+            {
+                int numOfEmptyRows = 10 - Count;
+                for (int i = 0; i < numOfEmptyRows; i++)
+                {
+                    // A blank row has empty strings and DateTime.MinValue, which callers can
+                    // use to tell it apart from a real file.
+                    FileItem item = new FileItem(GlobalEnumerations.FileTypes.AnyReadableFile,
+                        "",
+                        "",
+                        "",
+                        "", DateTime.MinValue);
+
+                    this.Add(item);
+                }
             }
         }
 

@@ -147,8 +147,8 @@ namespace NGStartTabContent
             }
             catch (System.ComponentModel.Win32Exception noBrowser)
             {
-                // -2147467259 is 0x80004005 (E_FAIL); only that code is shown, so other Win32
-                // failures, such as a missing browser association, pass silently.
+                // -2147467259 is 0x80004005 (E_FAIL), the ErrorCode that every Win32Exception
+                // carries, so a failure such as a missing browser association is shown.
                 if (noBrowser.ErrorCode == -2147467259)
                     MessageBox.Show(noBrowser.Message);
             }
@@ -214,7 +214,7 @@ namespace NGStartTabContent
 
             // Only rows whose tooltip, the full path, is non-empty can be opened. While
             // RecentFilesClickable is false, further clicks are ignored until the timer ticks.
-            if ((sender as TextBlock).ToolTip.ToString().Length > 0 && RecentFilesClickable)
+            if ((sender as TextBlock).ToolTip?.ToString().Length > 0 && RecentFilesClickable)
             {
                 RecentFilesClickable = false;
 

@@ -63,6 +63,27 @@ namespace NGStartTabContent.Tests
         }
 
         [Fact]
+        public void AnEntryWithoutAPathOrAnUnreadableStoreStillGivesTenRows()
+        {
+            File.WriteAllText(recentFilesPath,
+                "<RecentFiles>\n" +
+                "  <File Type=\"STAT\" Name=\"Unsaved\" Model=\"M-100\" Version=\"2.1\" Date=\"2026-12-02T10:00:00\" />\n" +
+                "  <File Type=\"SMSP\" Name=\"Package\" Model=\"M-200\" Version=\"1.0\" Path=\"data/package.smsp\" Date=\"2026-12-01T08:00:00\" />\n" +
+                "</RecentFiles>\n");
+
+            RecentFilesBINDER binder = new RecentFilesBINDER();
+            Assert.Equal(10, binder.Count);
+            Assert.Equal(new[] { "Unsaved", "Package" }, binder.Take(2).Select(item => item.Name));
+            AssertBlank(binder[2]);
+
+            File.WriteAllText(recentFilesPath, "");
+            binder = new RecentFilesBINDER();
+            Assert.Equal(10, binder.Count);
+            foreach (FileItem item in binder)
+                AssertBlank(item);
+        }
+
+        [Fact]
         public void SortedRowsArePaddedToTenAndReplaceTheOldRows()
         {
             ObservableCollection<FileItem> four = new ObservableCollection<FileItem>(Enumerable.Range(0, 4).Select(i =>
