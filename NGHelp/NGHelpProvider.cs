@@ -50,7 +50,7 @@ namespace NGHelp
             ShowHelpPage("ReleaseNotes");
         }
 
-        public static void ShowQuickStratInfo()
+        public static void ShowQuickStartInfo()
         {
             ShowHelpPage("QuickStart");
         }

@@ -17,7 +17,7 @@ namespace NGStartTabContent
         private void QuickStartupHelp_Click(object sender, RoutedEventArgs e)
         {
 
-            NGHelp.NGHelpProvider.ShowQuickStratInfo();
+            NGHelp.NGHelpProvider.ShowQuickStartInfo();
 
         }  
  
