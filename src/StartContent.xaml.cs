@@ -171,7 +171,7 @@ namespace NGStartTabContent
             this.expQuickStart.IsExpanded = false;
             this.expReleaseNotes.IsExpanded = false;
 
-            this.tbkNoRectFilesMessage.Visibility = Visibility.Collapsed;
+            this.tbkNoRecentFilesMessage.Visibility = Visibility.Collapsed;
             this.lstRecentFiles.Visibility = Visibility.Visible;
         }
 
