@@ -39,7 +39,7 @@ namespace NGStartTabContent
 
 
         // non-Static Control Variables
-        RecentFilesBINDER RecentFilesBINDERS;
+        RecentFilesBINDER recentFilesBinder;
         private DispatcherTimer timer;
         
         /// <summary>
@@ -181,10 +181,10 @@ namespace NGStartTabContent
         /// </summary>
         public void RefreshRecentFiles()
         {
-            if (RecentFilesBINDERS != null)
+            if (recentFilesBinder != null)
             {
-                RecentFilesBINDERS.Clear();
-                RecentFilesBINDERS = null;
+                recentFilesBinder.Clear();
+                recentFilesBinder = null;
             }
             CreateBinder();
         }
@@ -194,8 +194,8 @@ namespace NGStartTabContent
         /// </summary>
         private void CreateBinder()
         {
-            RecentFilesBINDERS = new RecentFilesBINDER();
-            this.lstRecentFiles.ItemsSource = RecentFilesBINDERS;
+            recentFilesBinder = new RecentFilesBINDER();
+            this.lstRecentFiles.ItemsSource = recentFilesBinder;
             lstRecentFiles.SelectedIndex = -1;
             this.expRecentFiles.IsExpanded = true;
         }
@@ -477,13 +477,13 @@ namespace NGStartTabContent
             {
                 files.Add(item);
             }
-            if (RecentFilesBINDERS != null)
+            if (recentFilesBinder != null)
             {
-                RecentFilesBINDERS.Clear();
-                RecentFilesBINDERS = null;
+                recentFilesBinder.Clear();
+                recentFilesBinder = null;
             }
-            RecentFilesBINDERS = new RecentFilesBINDER(files);
-            this.lstRecentFiles.ItemsSource = RecentFilesBINDERS;
+            recentFilesBinder = new RecentFilesBINDER(files);
+            this.lstRecentFiles.ItemsSource = recentFilesBinder;
             lstRecentFiles.SelectedIndex = -1;
             this.expRecentFiles.IsExpanded = true;
             files = null;
