@@ -39,14 +39,14 @@ namespace NGStartTabContent
                 // Entries are added in the dictionary's enumeration order, not sorted by key or
                 // date.
                 Dictionary<Int32, FileItem> recentfiles = oAppMgr.GetRecentFileList();
-                foreach (FileItem editem in recentfiles.Values)
+                foreach (FileItem fileItem in recentfiles.Values)
                 {
                     //.stgcfg files are split into .sgug and .stg file name validations
-                    string ext = System.IO.Path.GetExtension(editem.Filename)?.ToUpper();
+                    string ext = System.IO.Path.GetExtension(fileItem.Filename)?.ToUpper();
                     // Combined .stgcfg files are hidden because they show up through their split
                     // parts; the comparison ignores case via ToUpper.
                     if (ext != ".STGCFG")
-                        Add(editem);
+                        Add(fileItem);
                 }
             }
             catch (Exception)
@@ -84,9 +84,9 @@ namespace NGStartTabContent
             try
             {
                 this.Clear();
-                foreach (FileItem editem in Collection)
+                foreach (FileItem fileItem in Collection)
                 {
-                    this.Add(editem);
+                    this.Add(fileItem);
                 }
 
                 //To allow room for adding new files
