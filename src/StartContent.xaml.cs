@@ -241,20 +241,20 @@ namespace NGStartTabContent
                 // actions. Other file types raise nothing, but the cursor stays on Wait.
                 if((lstRecentFiles.SelectedItem as FileItem).FileTypeCode == GlobalEnumerations.FileTypes.STAT)
                 {
-                    RaiseNGActionRoutedEvent(GlobalEnumerations.GlobalActions.OpenRecentItem, lstRecentFiles.SelectedItem as FileItem); 
+                    RaiseNGActionRoutedEvent(GlobalEnumerations.GlobalActions.OpenRecentItem, lstRecentFiles.SelectedItem); 
                 }
                 else if ((lstRecentFiles.SelectedItem as FileItem).FileTypeCode == GlobalEnumerations.FileTypes.SMSP)
                 {
-                    RaiseNGActionRoutedEvent(GlobalEnumerations.GlobalActions.OpenRecentItem, lstRecentFiles.SelectedItem as FileItem);
+                    RaiseNGActionRoutedEvent(GlobalEnumerations.GlobalActions.OpenRecentItem, lstRecentFiles.SelectedItem);
                 }
                 else if ((lstRecentFiles.SelectedItem as FileItem).FileTypeCode == GlobalEnumerations.FileTypes.Firmware)
                 {
-                    RaiseNGActionRoutedEvent(GlobalEnumerations.GlobalActions.OpenRecentFirmware, lstRecentFiles.SelectedItem as FileItem);
+                    RaiseNGActionRoutedEvent(GlobalEnumerations.GlobalActions.OpenRecentFirmware, lstRecentFiles.SelectedItem);
                 }
                 else if ((lstRecentFiles.SelectedItem as FileItem).FileTypeCode == GlobalEnumerations.FileTypes.MoxiLite)
                 {
                     // you can now open your Moxi Configuration from the recent file list
-                    RaiseNGActionRoutedEvent(GlobalEnumerations.GlobalActions.OpenMoxiConfiguration, lstRecentFiles.SelectedItem as FileItem);
+                    RaiseNGActionRoutedEvent(GlobalEnumerations.GlobalActions.OpenMoxiConfiguration, lstRecentFiles.SelectedItem);
                 }
             }
         }
