@@ -294,7 +294,7 @@ namespace NGStartTabContent
             this.expReleaseNotes.IsExpanded = false;
             // Each help expander closes the others and tells the help provider which start-tab
             // section is open.
-            NGHelpProvider.SetTabScreenState(global::NGHelp.HelpTab.StartTab, HelpScreenState.StartTab_Overview);
+            NGHelpProvider.SetTabScreenState(HelpTab.StartTab, HelpScreenState.StartTab_Overview);
         }
 
 
@@ -304,7 +304,7 @@ namespace NGStartTabContent
             this.expHowToVideos.IsExpanded = false;
             this.expRecentFiles.IsExpanded = false;
             this.expReleaseNotes.IsExpanded = false;
-            NGHelpProvider.SetTabScreenState(global::NGHelp.HelpTab.StartTab, HelpScreenState.StartTab_QuickStart);
+            NGHelpProvider.SetTabScreenState(HelpTab.StartTab, HelpScreenState.StartTab_QuickStart);
         }
 
         private void expReleaseNotes_Expanded(object sender, RoutedEventArgs e)
@@ -314,7 +314,7 @@ namespace NGStartTabContent
             this.expRecentFiles.IsExpanded = false;
             this.expQuickStart.IsExpanded = false;
             // Release Notes reports the QuickStart help state, as the shown enum values allow.
-            NGHelpProvider.SetTabScreenState(global::NGHelp.HelpTab.StartTab, HelpScreenState.StartTab_QuickStart);
+            NGHelpProvider.SetTabScreenState(HelpTab.StartTab, HelpScreenState.StartTab_QuickStart);
         }
 
         private void expHowToVideos_Expanded(object sender, RoutedEventArgs e)
@@ -324,28 +324,28 @@ namespace NGStartTabContent
             this.expRecentFiles.IsExpanded = false;
             this.expReleaseNotes.IsExpanded = false;
             // Opening How-To Videos reports the same help state as collapsing a section.
-            NGHelpProvider.SetTabScreenState(global::NGHelp.HelpTab.StartTab, HelpScreenState.StartTab_Collapsed);
+            NGHelpProvider.SetTabScreenState(HelpTab.StartTab, HelpScreenState.StartTab_Collapsed);
 
         }
 
         private void expHowToVideos_Collapsed(object sender, RoutedEventArgs e)
         {
-            NGHelpProvider.SetTabScreenState(global::NGHelp.HelpTab.StartTab, HelpScreenState.StartTab_Collapsed);
+            NGHelpProvider.SetTabScreenState(HelpTab.StartTab, HelpScreenState.StartTab_Collapsed);
         }
 
         private void expOverview_Collapsed(object sender, RoutedEventArgs e)
         {
-            NGHelpProvider.SetTabScreenState(global::NGHelp.HelpTab.StartTab, HelpScreenState.StartTab_Collapsed);
+            NGHelpProvider.SetTabScreenState(HelpTab.StartTab, HelpScreenState.StartTab_Collapsed);
         }
 
         private void expQuickStart_Collapsed(object sender, RoutedEventArgs e)
         {
-            NGHelpProvider.SetTabScreenState(global::NGHelp.HelpTab.StartTab, HelpScreenState.StartTab_Collapsed); 
+            NGHelpProvider.SetTabScreenState(HelpTab.StartTab, HelpScreenState.StartTab_Collapsed); 
         }
 
         private void expReleaseNotes_Collapsed(object sender, RoutedEventArgs e)
         {
-            NGHelpProvider.SetTabScreenState(global::NGHelp.HelpTab.StartTab, HelpScreenState.StartTab_Collapsed);
+            NGHelpProvider.SetTabScreenState(HelpTab.StartTab, HelpScreenState.StartTab_Collapsed);
         }
 
        
